@@ -1,5 +1,3 @@
-using Rg.Plugins.Popup.Events;
-
 using futbolenvivo.Localization;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;

@@ -1,0 +1,8 @@
+namespace futbolenvivo
+{
+    public interface IAppVersionAndBuild
+    {
+        string GetVersionNumber();
+        string GetBuildNumber();
+    }
+}

@@ -1,0 +1,9 @@
+using System.Globalization;
+
+namespace futbolenvivo.Localization
+{
+    public interface ILocalize
+    {
+        CultureInfo GetCurrentCultureInfo();
+    }
+}

@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace futbolenvivo.Pages
+{
+    public class ToolbarPage : ContentPage
+    {
+    }
+}
