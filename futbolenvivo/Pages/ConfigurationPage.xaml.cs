@@ -40,7 +40,7 @@ namespace futbolenvivo.Pages
             if (Application.Current.Properties.ContainsKey("language"))
                 lang = TranslateExtension.GetLanguageFromInitials(Application.Current.Properties["language"].ToString());
             else
-                lang = TranslateExtension.GetLanguageFromInitials(DependencyService.Get<futbolenvivo.Localization.ILocalize>().GetCurrentCultureInfo().TwoLetterISOLanguageName);
+                lang = TranslateExtension.GetLanguageFromInitials(DependencyService.Get<ILocalize>().GetCurrentCultureInfo().TwoLetterISOLanguageName);
             // The icon file name is the lower-cased language name, so each language needs a
             // matching image.
             languageIcon.Source = lang.ToLower() + ".png";
@@ -55,7 +55,7 @@ namespace futbolenvivo.Pages
         async void Handle_Shared_Clicked(object sender, System.EventArgs e)
         {
             string link = AppResources.IOSAppLink;
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
                 link = AppResources.AndroidAppLink;
 
             await Share.RequestAsync(new ShareTextRequest
@@ -67,7 +67,7 @@ namespace futbolenvivo.Pages
         void Handle_Rated_Clicked(object sender, System.EventArgs e)
         {
             string link = AppResources.IOSRateAppLink;
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
                 link = AppResources.AndroidRateAppLink;
             Device.OpenUri(new System.Uri(link));
         }
